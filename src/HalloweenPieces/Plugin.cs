@@ -111,6 +111,7 @@ namespace HalloweenPieces
       _dropMultiplier = config("2- General", "Level Multiplier", true, new ConfigDescription("Should drop be multiplied by monsters level.\n(Needs logout to take effect)"));
       _dropScale = config("2- General", "Scale", false, new ConfigDescription("Still no idea about this one, probably dont change it.\n(Needs logout to take effect)"));
       SetupPrefabs.Init();
+      PrefabSetup.Init();
       Assembly assembly = Assembly.GetExecutingAssembly();
       _harmony.PatchAll(assembly);
       ConfigWatcher();

@@ -1,3 +1,4 @@
+using HalloweenPieces.Utils;
 using UnityEngine;
 using PieceManager;
 using ItemManager;
@@ -54,9 +55,9 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        // Every bundle prefab set up here passes through ShaderReplacer after its configuration.
+        // Every bundle prefab set up here passes through Helper.ShaderSwap after its configuration.
         // New pieces should keep this call.
-        ShaderReplacer.Replace(BHP_DeadBush1.Prefab);
+        Helper.ShaderSwap(BHP_DeadBush1.Prefab);
 
         var BHP_DeadBush2 = new BuildPiece(_halloweenBundle, "BHP_DeadBush2");
         BHP_DeadBush2.Crafting.Set(CraftingTable.Workbench);
@@ -68,7 +69,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadBush2.Prefab);
+        Helper.ShaderSwap(BHP_DeadBush2.Prefab);
 
         var BHP_DeadBush3 = new BuildPiece(_halloweenBundle, "BHP_DeadBush3");
         BHP_DeadBush3.Crafting.Set(CraftingTable.Workbench);
@@ -80,7 +81,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadBush3.Prefab);
+        Helper.ShaderSwap(BHP_DeadBush3.Prefab);
 
         var BHP_DeadTree1 = new BuildPiece(_halloweenBundle, "BHP_DeadTree1");
         BHP_DeadTree1.Crafting.Set(CraftingTable.Workbench);
@@ -92,7 +93,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree1.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree1.Prefab);
 
         var BHP_DeadTree2 = new BuildPiece(_halloweenBundle, "BHP_DeadTree2");
         BHP_DeadTree2.Crafting.Set(CraftingTable.Workbench);
@@ -104,7 +105,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree2.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree2.Prefab);
 
         var BHP_DeadTree3 = new BuildPiece(_halloweenBundle, "BHP_DeadTree3");
         BHP_DeadTree3.Crafting.Set(CraftingTable.Workbench);
@@ -116,7 +117,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree3.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree3.Prefab);
 
         var BHP_DeadTree4 = new BuildPiece(_halloweenBundle, "BHP_DeadTree4");
         BHP_DeadTree4.Crafting.Set(CraftingTable.Workbench);
@@ -128,7 +129,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree4.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree4.Prefab);
 
         var BHP_DeadTree5 = new BuildPiece(_halloweenBundle, "BHP_DeadTree5");
         BHP_DeadTree5.Crafting.Set(CraftingTable.Workbench);
@@ -140,7 +141,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree5.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree5.Prefab);
 
         var BHP_DeadTree6 = new BuildPiece(_halloweenBundle, "BHP_DeadTree6");
         BHP_DeadTree6.Crafting.Set(CraftingTable.Workbench);
@@ -152,7 +153,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_DeadTree6.Prefab);
+        Helper.ShaderSwap(BHP_DeadTree6.Prefab);
 
         var BHP_GraveStone1 = new BuildPiece(_halloweenBundle, "BHP_GraveStone1");
         BHP_GraveStone1.Crafting.Set(CraftingTable.Workbench);
@@ -164,7 +165,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone1.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone1.Prefab);
 
         var BHP_GraveStone2 = new BuildPiece(_halloweenBundle, "BHP_GraveStone2");
         BHP_GraveStone2.Crafting.Set(CraftingTable.Workbench);
@@ -176,7 +177,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone2.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone2.Prefab);
 
         var BHP_GraveStone3 = new BuildPiece(_halloweenBundle, "BHP_GraveStone3");
         BHP_GraveStone3.Crafting.Set(CraftingTable.Workbench);
@@ -188,7 +189,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone3.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone3.Prefab);
 
         var BHP_GraveStone4 = new BuildPiece(_halloweenBundle, "BHP_GraveStone4");
         BHP_GraveStone4.Crafting.Set(CraftingTable.Workbench);
@@ -200,7 +201,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone4.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone4.Prefab);
 
         var BHP_GraveStone5 = new BuildPiece(_halloweenBundle, "BHP_GraveStone5");
         BHP_GraveStone5.Crafting.Set(CraftingTable.Workbench);
@@ -212,7 +213,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone5.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone5.Prefab);
 
         var BHP_GraveStone6 = new BuildPiece(_halloweenBundle, "BHP_GraveStone6");
         BHP_GraveStone6.Crafting.Set(CraftingTable.Workbench);
@@ -224,7 +225,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone6.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone6.Prefab);
 
         var BHP_GraveStone7 = new BuildPiece(_halloweenBundle, "BHP_GraveStone7");
         BHP_GraveStone7.Crafting.Set(CraftingTable.Workbench);
@@ -236,7 +237,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone7.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone7.Prefab);
 
         var BHP_GraveStone8 = new BuildPiece(_halloweenBundle, "BHP_GraveStone8");
         BHP_GraveStone8.Crafting.Set(CraftingTable.Workbench);
@@ -248,7 +249,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone8.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone8.Prefab);
 
         var BHP_GraveStone9 = new BuildPiece(_halloweenBundle, "BHP_GraveStone9");
         BHP_GraveStone9.Crafting.Set(CraftingTable.Workbench);
@@ -260,7 +261,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone9.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone9.Prefab);
 
         var BHP_GraveStone10 = new BuildPiece(_halloweenBundle, "BHP_GraveStone10");
         BHP_GraveStone10.Crafting.Set(CraftingTable.Workbench);
@@ -272,7 +273,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_GraveStone10.Prefab);
+        Helper.ShaderSwap(BHP_GraveStone10.Prefab);
 
         var BHP_HangingPumpkin1 = new BuildPiece(_halloweenBundle, "BHP_HangingPumpkin1");
         BHP_HangingPumpkin1.Crafting.Set(CraftingTable.Workbench);
@@ -286,7 +287,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_HangingPumpkin1.Prefab);
+        Helper.ShaderSwap(BHP_HangingPumpkin1.Prefab);
 
         var BHP_HangingPumpkin2 = new BuildPiece(_halloweenBundle, "BHP_HangingPumpkin2");
         BHP_HangingPumpkin2.Crafting.Set(CraftingTable.Workbench);
@@ -298,7 +299,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_HangingPumpkin2.Prefab);
+        Helper.ShaderSwap(BHP_HangingPumpkin2.Prefab);
 
         var BHP_HangingPumpkin3 = new BuildPiece(_halloweenBundle, "BHP_HangingPumpkin3");
         BHP_HangingPumpkin3.Crafting.Set(CraftingTable.Workbench);
@@ -310,7 +311,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_HangingPumpkin3.Prefab);
+        Helper.ShaderSwap(BHP_HangingPumpkin3.Prefab);
 
         var BHP_HangingPumpkin4 = new BuildPiece(_halloweenBundle, "BHP_HangingPumpkin4");
         BHP_HangingPumpkin4.Crafting.Set(CraftingTable.Workbench);
@@ -322,7 +323,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_HangingPumpkin4.Prefab);
+        Helper.ShaderSwap(BHP_HangingPumpkin4.Prefab);
 
         var BHP_HangingPumpkin5 = new BuildPiece(_halloweenBundle, "BHP_HangingPumpkin5");
         BHP_HangingPumpkin5.Crafting.Set(CraftingTable.Workbench);
@@ -334,7 +335,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_HangingPumpkin5.Prefab);
+        Helper.ShaderSwap(BHP_HangingPumpkin5.Prefab);
 
         var BHP_Pumpkin1 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin1");
         BHP_Pumpkin1.Crafting.Set(CraftingTable.Workbench);
@@ -346,7 +347,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin1.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin1.Prefab);
 
         var BHP_Pumpkin2 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin2");
         BHP_Pumpkin2.Crafting.Set(CraftingTable.Workbench);
@@ -358,7 +359,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin2.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin2.Prefab);
 
         var BHP_Pumpkin3 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin3");
         BHP_Pumpkin3.Crafting.Set(CraftingTable.Workbench);
@@ -370,7 +371,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin3.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin3.Prefab);
 
         var BHP_Pumpkin4 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin4");
         BHP_Pumpkin4.Crafting.Set(CraftingTable.Workbench);
@@ -382,7 +383,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin4.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin4.Prefab);
 
         var BHP_Pumpkin5 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin5");
         BHP_Pumpkin5.Crafting.Set(CraftingTable.Workbench);
@@ -394,7 +395,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin5.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin5.Prefab);
 
         var BHP_Pumpkin6 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin6");
         BHP_Pumpkin6.Crafting.Set(CraftingTable.Workbench);
@@ -406,7 +407,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin6.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin6.Prefab);
 
         var BHP_Pumpkin7 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin7");
         BHP_Pumpkin7.Crafting.Set(CraftingTable.Workbench);
@@ -418,7 +419,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin7.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin7.Prefab);
 
         var BHP_Pumpkin8 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin8");
         BHP_Pumpkin8.Crafting.Set(CraftingTable.Workbench);
@@ -430,7 +431,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin8.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin8.Prefab);
 
         var BHP_Pumpkin9 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin9");
         BHP_Pumpkin9.Crafting.Set(CraftingTable.Workbench);
@@ -442,7 +443,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin9.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin9.Prefab);
 
         var BHP_Pumpkin10 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin10");
         BHP_Pumpkin10.Crafting.Set(CraftingTable.Workbench);
@@ -454,7 +455,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin10.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin10.Prefab);
 
         var BHP_Pumpkin11 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin11");
         BHP_Pumpkin11.Crafting.Set(CraftingTable.Workbench);
@@ -466,7 +467,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin11.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin11.Prefab);
 
         var BHP_Pumpkin12 = new BuildPiece(_halloweenBundle, "BHP_Pumpkin12");
         BHP_Pumpkin12.Crafting.Set(CraftingTable.Workbench);
@@ -478,7 +479,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Pumpkin12.Prefab);
+        Helper.ShaderSwap(BHP_Pumpkin12.Prefab);
 
         var BHP_PumpkinTree1 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree1");
         BHP_PumpkinTree1.Crafting.Set(CraftingTable.Workbench);
@@ -490,7 +491,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree1.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree1.Prefab);
 
         var BHP_PumpkinTree2 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree2");
         BHP_PumpkinTree2.Crafting.Set(CraftingTable.Workbench);
@@ -503,7 +504,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree2.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree2.Prefab);
 
         var BHP_PumpkinTree3 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree3");
         BHP_PumpkinTree3.Crafting.Set(CraftingTable.Workbench);
@@ -516,7 +517,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree3.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree3.Prefab);
 
         var BHP_PumpkinTree4 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree4");
         BHP_PumpkinTree4.Crafting.Set(CraftingTable.Workbench);
@@ -528,7 +529,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree4.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree4.Prefab);
 
         var BHP_PumpkinTree5 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree5");
         BHP_PumpkinTree5.Crafting.Set(CraftingTable.Workbench);
@@ -541,7 +542,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree5.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree5.Prefab);
 
         var BHP_PumpkinTree6 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree6");
         BHP_PumpkinTree6.Crafting.Set(CraftingTable.Workbench);
@@ -554,7 +555,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinTree6.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinTree6.Prefab);
 
         var BHP_Skull1 = new BuildPiece(_halloweenBundle, "BHP_Skull1");
         BHP_Skull1.Crafting.Set(CraftingTable.Workbench);
@@ -569,7 +570,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull1.Prefab);
+        Helper.ShaderSwap(BHP_Skull1.Prefab);
 
         var BHP_Skull2 = new BuildPiece(_halloweenBundle, "BHP_Skull2");
         BHP_Skull2.Crafting.Set(CraftingTable.Workbench);
@@ -581,7 +582,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull2.Prefab);
+        Helper.ShaderSwap(BHP_Skull2.Prefab);
 
         var BHP_Skull3 = new BuildPiece(_halloweenBundle, "BHP_Skull3");
         BHP_Skull3.Crafting.Set(CraftingTable.Workbench);
@@ -594,7 +595,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull3.Prefab);
+        Helper.ShaderSwap(BHP_Skull3.Prefab);
 
         var BHP_Skull4 = new BuildPiece(_halloweenBundle, "BHP_Skull4");
         BHP_Skull4.Crafting.Set(CraftingTable.Workbench);
@@ -607,7 +608,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull4.Prefab);
+        Helper.ShaderSwap(BHP_Skull4.Prefab);
 
         var BHP_Skull5 = new BuildPiece(_halloweenBundle, "BHP_Skull5");
         BHP_Skull5.Crafting.Set(CraftingTable.Workbench);
@@ -620,7 +621,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull5.Prefab);
+        Helper.ShaderSwap(BHP_Skull5.Prefab);
 
         var BHP_Skull6 = new BuildPiece(_halloweenBundle, "BHP_Skull6");
         BHP_Skull6.Crafting.Set(CraftingTable.Workbench);
@@ -633,7 +634,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Skull6.Prefab);
+        Helper.ShaderSwap(BHP_Skull6.Prefab);
 
         var BHP_SpokeBone1 = new BuildPiece(_halloweenBundle, "BHP_SpokeBone1");
         BHP_SpokeBone1.Crafting.Set(CraftingTable.Workbench);
@@ -645,7 +646,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_SpokeBone1.Prefab);
+        Helper.ShaderSwap(BHP_SpokeBone1.Prefab);
 
         var BHP_SpokeBone2 = new BuildPiece(_halloweenBundle, "BHP_SpokeBone2");
         BHP_SpokeBone2.Crafting.Set(CraftingTable.Workbench);
@@ -657,7 +658,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_SpokeBone2.Prefab);
+        Helper.ShaderSwap(BHP_SpokeBone2.Prefab);
 
         var BHP_Tomb = new BuildPiece(_halloweenBundle, "BHP_Tomb");
         BHP_Tomb.Crafting.Set(CraftingTable.Workbench);
@@ -669,7 +670,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Tomb.Prefab);
+        Helper.ShaderSwap(BHP_Tomb.Prefab);
 
         var BHP_ZombieHand1 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand1");
         BHP_ZombieHand1.Crafting.Set(CraftingTable.Workbench);
@@ -682,7 +683,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_ZombieHand1.Prefab);
+        Helper.ShaderSwap(BHP_ZombieHand1.Prefab);
 
         var BHP_ZombieHand2 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand2");
         BHP_ZombieHand2.Crafting.Set(CraftingTable.Workbench);
@@ -695,7 +696,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_ZombieHand2.Prefab);
+        Helper.ShaderSwap(BHP_ZombieHand2.Prefab);
 
         var BHP_ZombieHand3 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand3");
         BHP_ZombieHand3.Crafting.Set(CraftingTable.Workbench);
@@ -708,7 +709,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_ZombieHand3.Prefab);
+        Helper.ShaderSwap(BHP_ZombieHand3.Prefab);
 
         var BHP_ZombieHand4 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand4");
         BHP_ZombieHand4.Crafting.Set(CraftingTable.Workbench);
@@ -721,7 +722,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_ZombieHand4.Prefab);
+        Helper.ShaderSwap(BHP_ZombieHand4.Prefab);
 
         var BHP_ZombieHand5 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand5");
         BHP_ZombieHand5.Crafting.Set(CraftingTable.Workbench);
@@ -734,7 +735,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_ZombieHand5.Prefab);
+        Helper.ShaderSwap(BHP_ZombieHand5.Prefab);
 
         var BHP_CemeteryGate = new BuildPiece(_halloweenBundle, "BHP_CemeteryGate");
         BHP_CemeteryGate.Crafting.Set(CraftingTable.Workbench);
@@ -747,7 +748,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_CemeteryGate.Prefab);
+        Helper.ShaderSwap(BHP_CemeteryGate.Prefab);
 
         var BHP_FencePillar1 = new BuildPiece(_halloweenBundle, "BHP_FencePillar1");
         BHP_FencePillar1.Crafting.Set(CraftingTable.Workbench);
@@ -759,7 +760,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FencePillar1.Prefab);
+        Helper.ShaderSwap(BHP_FencePillar1.Prefab);
 
         var BHP_FencePillar2 = new BuildPiece(_halloweenBundle, "BHP_FencePillar2");
         BHP_FencePillar2.Crafting.Set(CraftingTable.Workbench);
@@ -771,7 +772,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FencePillar2.Prefab);
+        Helper.ShaderSwap(BHP_FencePillar2.Prefab);
 
         var BHP_FencePillar3 = new BuildPiece(_halloweenBundle, "BHP_FencePillar3");
         BHP_FencePillar3.Crafting.Set(CraftingTable.Workbench);
@@ -783,7 +784,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FencePillar3.Prefab);
+        Helper.ShaderSwap(BHP_FencePillar3.Prefab);
 
         var BHP_FencePillar4 = new BuildPiece(_halloweenBundle, "BHP_FencePillar4");
         BHP_FencePillar4.Crafting.Set(CraftingTable.Workbench);
@@ -795,7 +796,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FencePillar4.Prefab);
+        Helper.ShaderSwap(BHP_FencePillar4.Prefab);
 
         var BHP_FenceTile1 = new BuildPiece(_halloweenBundle, "BHP_FenceTile1");
         BHP_FenceTile1.Crafting.Set(CraftingTable.Workbench);
@@ -807,7 +808,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FenceTile1.Prefab);
+        Helper.ShaderSwap(BHP_FenceTile1.Prefab);
 
         var BHP_FenceTile2 = new BuildPiece(_halloweenBundle, "BHP_FenceTile2");
         BHP_FenceTile2.Crafting.Set(CraftingTable.Workbench);
@@ -819,7 +820,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FenceTile2.Prefab);
+        Helper.ShaderSwap(BHP_FenceTile2.Prefab);
 
         var BHP_FenceTile3 = new BuildPiece(_halloweenBundle, "BHP_FenceTile3");
         BHP_FenceTile3.Crafting.Set(CraftingTable.Workbench);
@@ -831,7 +832,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FenceTile3.Prefab);
+        Helper.ShaderSwap(BHP_FenceTile3.Prefab);
 
         var BHP_FenceTile4 = new BuildPiece(_halloweenBundle, "BHP_FenceTile4");
         BHP_FenceTile4.Crafting.Set(CraftingTable.Workbench);
@@ -843,7 +844,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_FenceTile4.Prefab);
+        Helper.ShaderSwap(BHP_FenceTile4.Prefab);
 
         var BHP_Bench1 = new BuildPiece(_halloweenBundle, "BHP_Bench1");
         BHP_Bench1.Crafting.Set(CraftingTable.Workbench);
@@ -856,7 +857,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Bench1.Prefab);
+        Helper.ShaderSwap(BHP_Bench1.Prefab);
 
         var BHP_Bench2 = new BuildPiece(_halloweenBundle, "BHP_Bench2");
         BHP_Bench2.Crafting.Set(CraftingTable.Workbench);
@@ -868,7 +869,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Bench2.Prefab);
+        Helper.ShaderSwap(BHP_Bench2.Prefab);
 
         var BHP_Candle1 = new BuildPiece(_halloweenBundle, "BHP_Candle1");
         BHP_Candle1.Crafting.Set(CraftingTable.Workbench);
@@ -881,7 +882,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Candle1.Prefab);
+        Helper.ShaderSwap(BHP_Candle1.Prefab);
 
         var BHP_Candle2 = new BuildPiece(_halloweenBundle, "BHP_Candle2");
         BHP_Candle2.Crafting.Set(CraftingTable.Workbench);
@@ -894,7 +895,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Candle2.Prefab);
+        Helper.ShaderSwap(BHP_Candle2.Prefab);
 
         var BHP_Coffin1 = new BuildPiece(_halloweenBundle, "BHP_Coffin1");
         BHP_Coffin1.Crafting.Set(CraftingTable.Workbench);
@@ -906,7 +907,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Coffin1.Prefab);
+        Helper.ShaderSwap(BHP_Coffin1.Prefab);
 
         var BHP_Coffin2 = new BuildPiece(_halloweenBundle, "BHP_Coffin2");
         BHP_Coffin2.Crafting.Set(CraftingTable.Workbench);
@@ -918,7 +919,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Coffin2.Prefab);
+        Helper.ShaderSwap(BHP_Coffin2.Prefab);
 
         var BHP_Coffin3 = new BuildPiece(_halloweenBundle, "BHP_Coffin3");
         BHP_Coffin3.Crafting.Set(CraftingTable.Workbench);
@@ -930,7 +931,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Coffin3.Prefab);
+        Helper.ShaderSwap(BHP_Coffin3.Prefab);
 
         var BHP_Coffin4 = new BuildPiece(_halloweenBundle, "BHP_Coffin4");
         BHP_Coffin4.Crafting.Set(CraftingTable.Workbench);
@@ -942,7 +943,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Coffin4.Prefab);
+        Helper.ShaderSwap(BHP_Coffin4.Prefab);
 
         var BHP_Doll = new BuildPiece(_halloweenBundle, "BHP_Doll");
         BHP_Doll.Crafting.Set(CraftingTable.Workbench);
@@ -954,7 +955,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Doll.Prefab);
+        Helper.ShaderSwap(BHP_Doll.Prefab);
 
         var BHP_PumpkinMonster = new BuildPiece(_halloweenBundle, "BHP_PumpkinMonster");
         BHP_PumpkinMonster.Crafting.Set(CraftingTable.Workbench);
@@ -966,7 +967,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_PumpkinMonster.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinMonster.Prefab);
 
         var BHP_TombStoneCross = new BuildPiece(_halloweenBundle, "BHP_TombStoneCross");
         BHP_TombStoneCross.Crafting.Set(CraftingTable.Workbench);
@@ -978,7 +979,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_TombStoneCross.Prefab);
+        Helper.ShaderSwap(BHP_TombStoneCross.Prefab);
 
         // The variable is spelled BHP_Treemonster, but the bundle lookup uses the string
         // "BHP_TreeMonster", and only the string has to match the asset.
@@ -992,7 +993,7 @@ public static class SetupPrefabs
             AdminOnly = false,
             NoConfig = false
         };
-        ShaderReplacer.Replace(BHP_Treemonster.Prefab);
+        Helper.ShaderSwap(BHP_Treemonster.Prefab);
     }
 
     /// <summary>
@@ -1018,7 +1019,7 @@ public static class SetupPrefabs
         {
             Configurable = Configurability.Stats
         };
-        ShaderReplacer.Replace(BHP_PumpkinDrop.Prefab);
+        Helper.ShaderSwap(BHP_PumpkinDrop.Prefab);
 
         // The finished bread has no recipe. It is obtained only by baking BHP_PumpkinBreadDough in
         // the oven, which is added in SetConversions.
