@@ -137,10 +137,11 @@ public class BuildPieceTests
         World.Load();
         List<GameObject> pieces = World.BuildTable().m_pieces;
         GameObject first = pieces[0];
+        ObjectDB objectDB = ObjectDB.instance!;
 
-        ObjectDB.instance!.AddToHammer(first, false);
+        objectDB.AddToHammer(first, false);
         Assert.Equal((first, 78), (pieces[0], pieces.Count));
-        ObjectDB.instance.AddToHammer(first);
+        objectDB.AddToHammer(first);
         Assert.Equal((first, 78), (pieces[^1], pieces.Count));
         Assert.Throws<NullReferenceException>(() => new GameObject("_GameMain").AddComponent<ObjectDB>().AddToHammer(first));
     }
