@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using BepInEx.Configuration;
 using UnityEngine;
 
@@ -50,18 +51,10 @@ public static class ThreadingHelper
     {
         public bool InvokeRequired => false;
 
-        public IAsyncResult BeginInvoke(Delegate method, object?[]? args) => new Done(Invoke(method, args));
+        public IAsyncResult BeginInvoke(Delegate method, object?[]? args) => Task.FromResult(Invoke(method, args));
 
-        public object? EndInvoke(IAsyncResult result) => result.AsyncState;
+        public object? EndInvoke(IAsyncResult result) => ((Task<object?>)result).Result;
 
         public object? Invoke(Delegate method, object?[]? args) => method.DynamicInvoke(args);
-
-        private sealed class Done(object? result) : IAsyncResult
-        {
-            public object? AsyncState => result;
-            public System.Threading.WaitHandle AsyncWaitHandle => new System.Threading.ManualResetEvent(true);
-            public bool CompletedSynchronously => true;
-            public bool IsCompleted => true;
-        }
     }
 }
