@@ -115,6 +115,7 @@ public class Item
 		objectDB.m_recipes.RemoveAll(recipe => recipe.m_item == item);
 		for (int i = 0; i < Crafting.Stations.Count; i++)
 		{
+			// The "Crafting Station" entry stands for the first station.
 			CraftingTable table = i == 0 && craftingStation != null ? craftingStation.Value : Crafting.Stations[i].Table;
 			objectDB.m_recipes.Add(new Recipe
 			{
