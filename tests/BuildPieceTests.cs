@@ -28,6 +28,9 @@ public class BuildPieceTests
         Assert.Contains(PrefabSetup._pumpkinTree1, pieces);
         Assert.Contains(PrefabSetup._pumpkinTree4, pieces);
         Assert.Contains(PrefabSetup._zombieHand5, pieces);
+        // PieceManager itself puts each of its pieces on the tool, not only the older registration path.
+        Assert.All((List<PieceManager.BuildPiece>)HarmonyLib.AccessTools.Field(typeof(PieceManager.BuildPiece), "registeredPieces").GetValue(null)!,
+            piece => Assert.Equal(["BHP_OdinsHand"], piece.Tool));
 
         CraftingStation workbench = ZNetScene.instance.GetPrefab("piece_workbench")!.GetComponent<CraftingStation>();
         Assert.All(pieces.Where(prefab => prefab.name != "BHP_OdinsRepair"), prefab => Assert.Same(workbench, prefab.GetComponent<Piece>().m_craftingStation));

@@ -484,6 +484,7 @@ public static class SetupPrefabs
         var BHP_PumpkinTree1 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree1");
         BHP_PumpkinTree1.Crafting.Set(CraftingTable.Workbench);
         BHP_PumpkinTree1.Category.Set(BuildPieceCategory.Building);
+        BHP_PumpkinTree1.Tool.Add("BHP_OdinsHand");
         BHP_PumpkinTree1.RequiredItems.Add("Wood",12, true);
         BHP_PumpkinTree1.RequiredItems.Add("BHP_PumpkinDrop", 3, true);
         BHP_PumpkinTree1.SpecialProperties = new SpecialProperties()
@@ -522,6 +523,7 @@ public static class SetupPrefabs
         var BHP_PumpkinTree4 = new BuildPiece(_halloweenBundle, "BHP_PumpkinTree4");
         BHP_PumpkinTree4.Crafting.Set(CraftingTable.Workbench);
         BHP_PumpkinTree4.Category.Set(BuildPieceCategory.Building);
+        BHP_PumpkinTree4.Tool.Add("BHP_OdinsHand");
         BHP_PumpkinTree4.RequiredItems.Add("Wood",12, true);
         BHP_PumpkinTree4.RequiredItems.Add("BHP_PumpkinDrop", 2, true);
         BHP_PumpkinTree4.SpecialProperties = new SpecialProperties()
@@ -727,6 +729,7 @@ public static class SetupPrefabs
         var BHP_ZombieHand5 = new BuildPiece(_halloweenBundle, "BHP_ZombieHand5");
         BHP_ZombieHand5.Crafting.Set(CraftingTable.Workbench);
         BHP_ZombieHand5.Category.Set(BuildPieceCategory.Building);
+        BHP_ZombieHand5.Tool.Add("BHP_OdinsHand");
         BHP_ZombieHand5.RequiredItems.Add("Stone",2, true);
 
         BHP_ZombieHand5.RequiredItems.Add("BoneFragments",2, true);
