@@ -14,7 +14,7 @@ public class DropTests
 
         CharacterDrop.Drop drop = Assert.Single(GameScene.Die("$enemy_greyling", ForestMonsters).m_lootList);
         Assert.Same(ObjectDB.instance!.GetItemPrefab("BHP_PumpkinDrop"), drop.m_prefab);
-        Assert.Equal((1, 3, 1f, false, true, false), (drop.m_amountMin, drop.m_amountMax, drop.m_chance, drop.m_onePerPlayer, drop.m_levelMultiplier, drop.m_dontScale));
+        Assert.Equal((1, 3, 1f, false, true, true), (drop.m_amountMin, drop.m_amountMax, drop.m_chance, drop.m_onePerPlayer, drop.m_levelMultiplier, drop.m_dontScale));
     }
 
     [Fact]

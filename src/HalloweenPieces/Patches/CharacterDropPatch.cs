@@ -28,7 +28,7 @@ namespace HalloweenPieces.Patches
         drop.m_chance = Plugin._dropChance.Value;
         drop.m_onePerPlayer = Plugin._dropPerPlayer.Value;
         drop.m_levelMultiplier = Plugin._dropMultiplier.Value;
-        drop.m_dontScale = Plugin._dropScale.Value;
+        drop.m_dontScale = !Plugin._dropScale.Value;
         if (characterDrop.m_drops.Contains(drop)) return;
         characterDrop.m_drops.Add(drop);
       }
