@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using HalloweenPieces.Functions;
 using HalloweenPieces.Utils;
+using HarmonyLib;
+using PieceManager;
 using UnityEngine;
 using Xunit;
 
@@ -29,7 +31,7 @@ public class BuildPieceTests
         Assert.Contains(PrefabSetup._pumpkinTree4, pieces);
         Assert.Contains(PrefabSetup._zombieHand5, pieces);
         // PieceManager itself puts each of its pieces on the tool, not only the older registration path.
-        Assert.All((List<PieceManager.BuildPiece>)HarmonyLib.AccessTools.Field(typeof(PieceManager.BuildPiece), "registeredPieces").GetValue(null)!,
+        Assert.All((List<BuildPiece>)AccessTools.Field(typeof(BuildPiece), "registeredPieces").GetValue(null)!,
             piece => Assert.Equal(["BHP_OdinsHand"], piece.Tool));
 
         CraftingStation workbench = ZNetScene.instance.GetPrefab("piece_workbench")!.GetComponent<CraftingStation>();
