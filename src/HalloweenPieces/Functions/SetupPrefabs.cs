@@ -1031,14 +1031,14 @@ public static class SetupPrefabs
             Configurable = Configurability.Stats
         };
         
-        var BreahPumpkinbreadDough = new Item(_halloweenBundle, "BHP_PumpkinBreadDough");
-        BreahPumpkinbreadDough.Crafting.Add(ItemManager.CraftingTable.Cauldron,1);
-        BreahPumpkinbreadDough.RequiredItems.Add("BarleyFlour", 4, 0);
-        BreahPumpkinbreadDough.RequiredItems.Add("BHP_PumpkinDrop", 2, 0);
+        var BHP_PumpkinBreadDough = new Item(_halloweenBundle, "BHP_PumpkinBreadDough");
+        BHP_PumpkinBreadDough.Crafting.Add(ItemManager.CraftingTable.Cauldron,1);
+        BHP_PumpkinBreadDough.RequiredItems.Add("BarleyFlour", 4, 0);
+        BHP_PumpkinBreadDough.RequiredItems.Add("BHP_PumpkinDrop", 2, 0);
         // One craft consumes 4 BarleyFlour and 2 BHP_PumpkinDrop and yields 2 doughs. Each dough
         // then bakes into one bread.
-        BreahPumpkinbreadDough.CraftAmount = 2;
-        BreahPumpkinbreadDough.Configurable = Configurability.Recipe;
+        BHP_PumpkinBreadDough.CraftAmount = 2;
+        BHP_PumpkinBreadDough.Configurable = Configurability.Recipe;
         
         var BHP_PumpkinPie = new Item(_halloweenBundle, "BHP_PumpkinPie")
         {
