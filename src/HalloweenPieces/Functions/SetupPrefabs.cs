@@ -984,19 +984,17 @@ public static class SetupPrefabs
         };
         Helper.ShaderSwap(BHP_TombStoneCross.Prefab);
 
-        // The variable is spelled BHP_Treemonster, but the bundle lookup uses the string
-        // "BHP_TreeMonster", and only the string has to match the asset.
-        var BHP_Treemonster = new BuildPiece(_halloweenBundle, "BHP_TreeMonster");
-        BHP_Treemonster.Crafting.Set(CraftingTable.Workbench);
-        BHP_Treemonster.Category.Set(BuildPieceCategory.Building);
-        BHP_Treemonster.Tool.Add("BHP_OdinsHand");
-        BHP_Treemonster.RequiredItems.Add("Wood",8, true);
-        BHP_Treemonster.SpecialProperties = new SpecialProperties()
+        var BHP_TreeMonster = new BuildPiece(_halloweenBundle, "BHP_TreeMonster");
+        BHP_TreeMonster.Crafting.Set(CraftingTable.Workbench);
+        BHP_TreeMonster.Category.Set(BuildPieceCategory.Building);
+        BHP_TreeMonster.Tool.Add("BHP_OdinsHand");
+        BHP_TreeMonster.RequiredItems.Add("Wood",8, true);
+        BHP_TreeMonster.SpecialProperties = new SpecialProperties()
         {
             AdminOnly = false,
             NoConfig = false
         };
-        Helper.ShaderSwap(BHP_Treemonster.Prefab);
+        Helper.ShaderSwap(BHP_TreeMonster.Prefab);
     }
 
     /// <summary>
