@@ -10,7 +10,7 @@ public static class SetupPrefabs
 {
     /// <summary>
     /// This field is null until Init assigns it. Pieces, Items and Effects all read it, so they
-    /// must only run after line 18.
+    /// must only run after that.
     /// </summary>
     private static AssetBundle _halloweenBundle = null!;
 
