@@ -112,8 +112,7 @@ namespace HalloweenPieces
       _dropScale = config("2- General", "Scale", false, new ConfigDescription("Still no idea about this one, probably dont change it.\n(Needs logout to take effect)"));
       SetupPrefabs.Init();
       PrefabSetup.Init();
-      Assembly assembly = Assembly.GetExecutingAssembly();
-      _harmony.PatchAll(assembly);
+      _harmony.PatchAll(Assembly.GetExecutingAssembly());
       ConfigWatcher();
     }
 
